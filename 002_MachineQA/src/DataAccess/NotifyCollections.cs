@@ -75,4 +75,34 @@ namespace MachineQA.DataAccess
             private set { _added = value; }
         }
     }
+
+    /// <summary>
+    /// Custom Event Handling arguement to pass along useful information when an Energy is added or removed.
+    /// </summary>
+    public class EnergyAddedOrRemovedEventArgs : EventArgs
+    {
+        private Energy _affectedEnergy;
+        private bool _added;
+
+        /// <summary>
+        /// added is true when the energy was added and false when it was removed.
+        /// </summary>
+        public EnergyAddedOrRemovedEventArgs(Energy affectedEnergy, bool added)
+        {
+            AffectedEnergy = affectedEnergy;
+            Added = added;
+        }
+
+        public Energy AffectedEnergy
+        {
+            get { return _affectedEnergy; }
+            private set { _affectedEnergy = value; }
+        }
+
+        public bool Added
+        {
+            get { return _added; }
+            private set { _added = value; }
+        }
+    }
 }

@@ -1,6 +1,6 @@
 using System.ComponentModel; // IDataErrorInfo
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Serialization;
