@@ -70,7 +70,7 @@ namespace MachineQA.DataAccess
                 throw new ArgumentException((string)Resources.AddingEnergyToNonExistentMachineArgumentException);
             }
             // The energy must already be in the database; this call never creates one.
-            if (!_entities.Energies.Contains(energy))
+            if (!_entities.Energies.AsEnumerable().Contains(energy))
             {
                 throw new ArgumentException((string)Resources.AddingNonExistentEnergyArgumentException);
             }
@@ -93,7 +93,7 @@ namespace MachineQA.DataAccess
             {
                 throw new ArgumentException(Resources.RemovingEnergyFromNonExistentMachineArgumentException);
             }
-            if (!_entities.Energies.Contains(energy))
+            if (!_entities.Energies.AsEnumerable().Contains(energy))
             {
                 throw new ArgumentException(Resources.RemovingNonExistentEnergyFromMachineArgumentException);
             }

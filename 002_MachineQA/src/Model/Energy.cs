@@ -237,9 +237,9 @@ namespace MachineQA.Model
         #region ValidateModality
         private string ValidateModality()
         {
-            // Contains checks the modality set of the shared context; a null Modality fails this
-            // check.
-            if (!Constants.entities.Modalities.Contains(Modality))
+            // Contains checks the modalities read from the shared context's database; a null
+            // Modality fails this check.
+            if (!Constants.entities.Modalities.AsEnumerable().Contains(Modality))
                 return MachineQA.Properties.Resources.ModalityDoesntExistValidationError;
 
             return null;

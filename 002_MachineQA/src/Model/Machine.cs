@@ -263,7 +263,7 @@ namespace MachineQA.Model
                 // error.
                 if (this.Energies.Where ((Energy i) => i.Modality_Id == curEnergy.Modality_Id && i.value == curEnergy.value).Count() >1){
                     return Properties.Resources.DuplicateMachineEnergyValidationError;
-                }else if(!Constants.entities.Energies.Contains(curEnergy)){
+                }else if(!Constants.entities.Energies.AsEnumerable().Contains(curEnergy)){
                     return Properties.Resources.EnergyDoesntExistError;
                 }
             }
