@@ -19,12 +19,12 @@ namespace MachineQA.ViewModel
         public EnergiesViewModel(EnergyRepository energyRepository)
         {
             _energyRepository = energyRepository;
-            // On an empty store, adds a 6 MV photon energy with a new "photon" modality, so the
-            // list is never empty after construction.
+            // On an empty store, adds a 6 MV photon energy with a new "photons" modality (the
+            // name EnergiesTab gives the MV unit), so the list is never empty after construction.
             if (_energyRepository.GetEnergies().Count() == 0)
             {
                 Modality photon = new Modality();
-                photon.Name = "photon";
+                photon.Name = "photons";
                 photon.Unit = "MV";
 
                 Energy energy = new Energy();

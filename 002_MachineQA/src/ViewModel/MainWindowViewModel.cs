@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows.Data;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 using MachineQA.Model;
 using MachineQA.DataAccess;
@@ -70,17 +71,17 @@ namespace MachineQA.ViewModel
 
         void ShowMachines()
         {
-            MessageBox.Show("show machines called");
+            this.SetActiveWorkspace(this.Workspaces.First(i => i is MachinesViewModel));
         }
 
         void ShowEnergies()
         {
-            MessageBox.Show("Show Energies called");
+            this.SetActiveWorkspace(this.Workspaces.First(i => i is EnergiesViewModel));
         }
 
         void ShowLocations()
         {
-            MessageBox.Show("Show Locations called");
+            this.SetActiveWorkspace(this.Workspaces.First(i => i is LocationsViewModel));
         }
 
         /// <summary>
