@@ -163,12 +163,14 @@ namespace MachineQA.ViewModel
 
         /// <summary>
         /// Save works on _newLocation directly, so the NewLocation getter must have been read first
-        /// or this throws on null. A fresh empty location then replaces it for the next entry.
+        /// or this throws on null. A fresh empty location then replaces it for the next entry, and
+        /// the form bound to NewLocation is told so.
         /// </summary>
         void Save()
         {
             _newLocation.Save();
             _newLocation = new LocationViewModel(new Location(), _locationRepository);
+            this.OnPropertyChanged("NewLocation");
         }
     }
 }

@@ -225,8 +225,10 @@ namespace MachineQA.ViewModel
         {
             // Saves whatever the bound name box and location combo box have set on _newMachine.
             _machineRepository.AddMachine(_newMachine);
-            // A fresh Machine is needed so the next entry does not change the one just stored.
+            // A fresh Machine is needed so the next entry does not change the one just stored; the
+            // form bound to NewMachine is told so.
             _newMachine = new Machine();
+            this.OnPropertyChanged("NewMachine");
         }
 
         private RelayCommand _saveCommand;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using MachineQA;
@@ -46,11 +47,14 @@ namespace MachineQATests
 
 			machines.NewMachine.Name = "Linac 2";
 			machines.NewMachine.Location = machines.AvailableLocations.Single();
+			var changed = new List<string>();
+			machines.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 			machines.SaveCommand.Execute(null);
 
 			Assert.AreEqual(new[] { "Linac", "Linac 2" }, machines.AllMachines.Select(i => i.Name).ToArray());
 			Assert.AreEqual("Room 1", new QADatabaseEntities().Machines.Single(i => i.Name == "Linac 2").Location.Name);
 			Assert.AreEqual("", machines.NewMachine.Name, "the next machine starts empty");
+			CollectionAssert.Contains(changed, "NewMachine", "the form isn't told of the next machine");
 		}
 
 		[Test]
@@ -106,6 +110,8 @@ namespace MachineQATests
 			LocationsViewModel locations = Workspace<LocationsViewModel>();
 			LocationViewModel entered = locations.NewLocation;
 			entered.Name = "Room 1";
+			var changed = new List<string>();
+			locations.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
 			locations.SaveCommand.Execute(null);
 
@@ -113,6 +119,7 @@ namespace MachineQATests
 			Assert.AreEqual("Room 1", new QADatabaseEntities().Locations.Single().Name);
 			Assert.AreNotSame(entered, locations.NewLocation);
 			Assert.AreEqual("", locations.NewLocation.Name);
+			CollectionAssert.Contains(changed, "NewLocation", "the form isn't told of the next location");
 		}
 
 		[Test]
