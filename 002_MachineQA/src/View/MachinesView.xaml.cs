@@ -41,11 +41,13 @@ namespace MachineQA.View
 
         /// <summary>
         /// NewMachine returns a new wrapper on each read, but the location set here still reaches
-        /// the one shared unsaved machine.
+        /// the one shared unsaved machine. Only a picked location is passed on; the selection
+        /// clears when AvailableLocations is read again after a save.
         /// </summary>
         private void LocationCombobox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            ((MachinesViewModel)DataContext).NewMachine.Location = (LocationViewModel)LocationCombobox.SelectedItem;
+            if (LocationCombobox.SelectedItem != null)
+                ((MachinesViewModel)DataContext).NewMachine.Location = (LocationViewModel)LocationCombobox.SelectedItem;
             TryEnableSaveButton();
         }
 

@@ -226,9 +226,12 @@ namespace MachineQA.ViewModel
             // Saves whatever the bound name box and location combo box have set on _newMachine.
             _machineRepository.AddMachine(_newMachine);
             // A fresh Machine is needed so the next entry does not change the one just stored; the
-            // form bound to NewMachine is told so.
+            // form bound to NewMachine is told so. The location combo box is told to read
+            // AvailableLocations again, which clears its selection, so the fresh machine gets its
+            // location only when one is picked for it.
             _newMachine = new Machine();
             this.OnPropertyChanged("NewMachine");
+            this.OnPropertyChanged("AvailableLocations");
         }
 
         private RelayCommand _saveCommand;

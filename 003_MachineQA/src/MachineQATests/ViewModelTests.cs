@@ -55,6 +55,17 @@ namespace MachineQATests
 			Assert.AreEqual("Room 1", new QADatabaseEntities().Machines.Single(i => i.Name == "Linac 2").Location.Name);
 			Assert.AreEqual("", machines.NewMachine.Name, "the next machine starts empty");
 			CollectionAssert.Contains(changed, "NewMachine", "the form isn't told of the next machine");
+
+			// MachinesView's combo keeps showing Room 1, and hands a location on only when one is
+			// picked, unless it is told to read AvailableLocations again: its selection then clears
+			// and Save stays off until a location is picked.
+			machines.NewMachine.Name = "Clinac";
+			if (changed.Contains("AvailableLocations"))
+				machines.NewMachine.Location = machines.AvailableLocations.Single();
+			machines.SaveCommand.Execute(null);
+
+			Assert.AreEqual(1, new QADatabaseEntities().Machines.Count(i => i.Name == "Clinac" && i.Location.Name == "Room 1"),
+				"the next machine isn't stored at the location the form shows");
 		}
 
 		[Test]
