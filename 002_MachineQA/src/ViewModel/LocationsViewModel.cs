@@ -51,15 +51,17 @@ namespace MachineQA.ViewModel
         {
             get
             {
-                // Every read builds a fresh collection from the context, replacing _allLocations.
-                // The new items get no PropertyChanged subscription and the new collection has no
-                // CollectionChanged handler.
-                List<LocationViewModel> all =
-                    (from loc in Constants.entities.Locations.ToList<Location>()
-                     select new LocationViewModel(loc, _locationRepository))
-                    .ToList();
-                _allLocations = new ObservableCollection<LocationViewModel>(all);
-                 return _allLocations;
+                // The constructor always builds the collection, so this branch runs only if the
+                // field was set to null; wrappers made here get no PropertyChanged hook.
+                if (_allLocations == null)
+                {
+                    List<LocationViewModel> all =
+                        (from loc in Constants.entities.Locations.ToList<Location>()
+                         select new LocationViewModel(loc, _locationRepository))
+                        .ToList();
+                    _allLocations = new ObservableCollection<LocationViewModel>(all);
+                }
+                return _allLocations;
             }
         }
 
@@ -92,10 +94,6 @@ namespace MachineQA.ViewModel
                 _newLocation = value;
             }
         }
-        /// <summary>
-        /// AllLocations is read three times here, and each read builds a new collection, so these
-        /// calls act on three different instances.
-        /// </summary>
         protected override void OnDispose()
         {
             foreach (LocationViewModel sessionVm in this.AllLocations)
@@ -119,8 +117,7 @@ namespace MachineQA.ViewModel
 
         /// <summary>
         /// When an item's IsSelected changes, this raises the same property name on itself and
-        /// records the first selected item. First throws if no item is selected at that moment, for
-        /// example when the only selected item was just deselected.
+        /// records the first selected item, or null when none is selected.
         /// </summary>
         void OnLocationViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -134,18 +131,23 @@ namespace MachineQA.ViewModel
             {
                 this.OnPropertyChanged(Properties.Resources.IsSelectedPropertyName);
                 _selectedLocation =
-                    (from sessionVm in _allLocations where sessionVm.IsSelected == true select sessionVm).First();
+                    (from sessionVm in _allLocations where sessionVm.IsSelected == true select sessionVm).FirstOrDefault();
             }
         }
 
         /// <summary>
-        /// Runs for removals as well as additions, because the flag in the event arguments is not
-        /// checked.
+        /// Adds a wrapper for an added location; a removed one is matched by Name, which the
+        /// locations' validation keeps unique.
         /// </summary>
         void OnLocationAddedToRepository(object sender, LocationAddedOrRemovedEventArgs e)
         {
-            var viewModel = new LocationViewModel(e.AffectedLocation, _locationRepository);
-            _allLocations.Add(viewModel);
+            if (e.Added)
+            {
+                var viewModel = new LocationViewModel(e.AffectedLocation, _locationRepository);
+                _allLocations.Add(viewModel);
+            }
+            else
+                _allLocations.Remove(_allLocations.FirstOrDefault(i => i.Name == e.AffectedLocation.Name));
         }
 
         public ICommand SaveCommand

@@ -80,10 +80,9 @@ namespace MachineQA.ViewModel
         {
             get
             {
-                // A machine without a location is given a new empty Location, so this getter never
-                // returns null.
+                // Null for a machine without a location, which ValidateLocation reports.
                 if (_machine.Location == null)
-                    _machine.Location = new Location();
+                    return null;
                 // A new wrapper is built on every read, so two reads give different objects.
                 return new LocationViewModel(_machine.Location, new LocationRepository(ref Constants.entities));
             }
@@ -127,11 +126,11 @@ namespace MachineQA.ViewModel
                     _availableLocations = new ObservableCollection<string>();
                     // The names come from a separate context, read once and cached; locations
                     // added later are not shown.
-                    var entities = new QADatabaseEntities();
-                    foreach (var i in entities.Locations)
-                    {
-                        _availableLocations.Add(i.Name);
-                    }
+                    using (var entities = new QADatabaseEntities())
+                        foreach (var i in entities.Locations)
+                        {
+                            _availableLocations.Add(i.Name);
+                        }
                 }
                 return _availableLocations;
 
@@ -163,7 +162,6 @@ namespace MachineQA.ViewModel
 
         string ValidateLocation()
         {
-            // Location always returns a value, so this check never fails.
             if (Location != null)
                 return null;
             else return Resources.MachineViewModel_Location_Not_Set;

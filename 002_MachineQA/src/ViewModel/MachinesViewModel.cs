@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -181,9 +182,8 @@ namespace MachineQA.ViewModel
             if (e.PropertyName == IsSelectedPropertyName)
             {
                 this.OnPropertyChanged("IsSelected");
-                // First() throws if no machine is selected, for example when the change that
-                // arrives here is a deselection.
-                _selectedMachine = AllMachines.Where(i => i.IsSelected).First();
+                // Null when no machine is selected, for example after a deselection.
+                _selectedMachine = AllMachines.Where(i => i.IsSelected).FirstOrDefault();
             }
         }
 
@@ -257,14 +257,15 @@ namespace MachineQA.ViewModel
             {
                 int before = AllMachines.Count();
                 // The repository's MachineAddedOrRemoved event should update AllMachines during
-                // this call, so the before and after counts compare the list around the removal.
+                // this call, so the before and after counts, written to the debug output, compare
+                // the list around the removal.
                 _machineRepository.RemoveMachine(_machineRepository.GetMachines().Where(i => i.Name == _selectedMachine.Name).First());
                 foreach (MachineViewModel j in AllMachines)
                 {
-                    MessageBox.Show(j.Name);
+                    Debug.WriteLine(j.Name);
                 }
                 int after = AllMachines.Count();
-                MessageBox.Show(before.ToString() + " " + after.ToString());
+                Debug.WriteLine(before.ToString() + " " + after.ToString());
             }
         }
 

@@ -93,16 +93,15 @@ namespace MachineQA.ViewModel
         {
             get
             {
-                // The three initial workspaces are added before the CollectionChanged handler is
-                // attached, so they never get a RequestClose subscription; only workspaces added
-                // later do.
+                // The CollectionChanged handler is attached before the three initial workspaces are
+                // added, so each of them gets a RequestClose subscription.
                 if (_workspaces == null)
                 {
                     _workspaces = new ObservableCollection<WorkspaceViewModel>();
+                    _workspaces.CollectionChanged += this.OnWorkspacesChanged;
                     _workspaces.Add(new MachinesViewModel(_machineRepository));
                      _workspaces.Add(new LocationsViewModel(_locationRepository));
                      _workspaces.Add(new EnergiesViewModel(_energyRepository));
-                    _workspaces.CollectionChanged += this.OnWorkspacesChanged;
                 }
                 return _workspaces;
             }

@@ -82,12 +82,33 @@ namespace MachineQATests
 		}
 
 		[Test]
+		public void MachinesWorkspaceDeletesTheSelectedMachine()
+		{
+			StoreMachine("Linac", "Room 1");
+			StoreMachine("Clinac", "Room 2");
+			MachinesViewModel machines = Workspace<MachinesViewModel>();
+
+			machines.AllMachines[0].IsSelected = true;
+			machines.DeleteCommand.Execute(null);
+
+			Assert.AreEqual(new[] { "Clinac" }, machines.AllMachines.Select(i => i.Name).ToArray());
+			Assert.AreEqual(new[] { "Clinac" }, new QADatabaseEntities().Machines.Select(i => i.Name).ToArray());
+
+			machines.AllMachines[0].IsSelected = true;
+			machines.AllMachines[0].IsSelected = false;
+			Assert.IsNull(machines.SelectedMachine, "a deselected machine stays selected");
+		}
+
+		[Test]
 		public void MachineLocationMustBeAStoredOne()
 		{
 			StoreMachine("Linac", "Room 1");
 			MachinesViewModel machines = Workspace<MachinesViewModel>();
 			MachineViewModel machine = machines.NewMachine;
 			var unknown = new LocationViewModel(Location.CreateLocation("Room 9"), null);
+
+			Assert.AreEqual(Resources.MachineViewModel_Location_Not_Set, machine["Location"]);
+			Assert.IsNull(machine.Location);
 
 			StringAssert.StartsWith(Resources.LocationDoesntExistError,
 				Assert.Throws<ArgumentException>(() => machine.Location = unknown).Message);
@@ -131,6 +152,19 @@ namespace MachineQATests
 			Assert.AreNotSame(entered, locations.NewLocation);
 			Assert.AreEqual("", locations.NewLocation.Name);
 			CollectionAssert.Contains(changed, "NewLocation", "the form isn't told of the next location");
+		}
+
+		[Test]
+		public void LocationsWorkspaceFollowsTheSelectedLocation()
+		{
+			new LocationRepository(ref Constants.entities).AddLocation(Location.CreateLocation("Room 1"));
+			LocationsViewModel locations = Workspace<LocationsViewModel>();
+
+			locations.AllLocations[0].IsSelected = true;
+			Assert.AreSame(locations.AllLocations[0], locations.SelectedLocation);
+
+			locations.AllLocations[0].IsSelected = false;
+			Assert.IsNull(locations.SelectedLocation);
 		}
 
 		[Test]
@@ -183,6 +217,16 @@ namespace MachineQATests
 			main.CloseCommand.Execute(null);
 
 			Assert.AreEqual(1, closed);
+		}
+
+		[Test]
+		public void ClosedWorkspaceLeavesTheMainWindow()
+		{
+			LocationsViewModel locations = Workspace<LocationsViewModel>();
+
+			locations.CloseCommand.Execute(null);
+
+			CollectionAssert.DoesNotContain(main.Workspaces, locations);
 		}
 	}
 }
