@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using MachineQA.Model;
@@ -21,28 +22,31 @@ namespace MachineQA
 
         private void NewMachineNameBox_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // Any text change enables Save, even one that leaves the box empty.
-            SaveButton.IsEnabled = true;
+            // Save is enabled only for a non-empty name.
+            SaveButton.IsEnabled = NewMachineNameBox.Text != string.Empty;
         }
 
         private void SaveButton_Click(object sender, RoutedEventArgs e)
         {
             // Uses its own context, separate from Constants.entities, so open view models do not
-            // see these rows until they query again.
-            QADatabaseEntities temp = new QADatabaseEntities();
-            Location loc = new Location();
-            loc.Name = "EVLELIO";
-            temp.AddToLocations(loc);
-            // The location is saved first, in its own SaveChanges call, so it is stored even if
-            // saving the machine afterwards fails.
-            temp.SaveChanges();
+            // see these rows until they query again. The site's location is stored once and then
+            // reused; it is saved together with the machine, so a failed save stores neither.
+            using (QADatabaseEntities temp = new QADatabaseEntities())
+            {
+                Location loc = temp.Locations.FirstOrDefault(i => i.Name == "EVLELIO");
+                if (loc == null)
+                {
+                    loc = new Location();
+                    loc.Name = "EVLELIO";
+                    temp.AddToLocations(loc);
+                }
 
-            Machine mach = new Machine();
-            mach.Name = NewMachineNameBox.Text;
-            mach.Location = loc;
-            temp.AddToMachines(mach);
-            temp.SaveChanges();
-
+                Machine mach = new Machine();
+                mach.Name = NewMachineNameBox.Text;
+                mach.Location = loc;
+                temp.AddToMachines(mach);
+                temp.SaveChanges();
+            }
         }
 
         private void SiteConfiguration_Loaded(object sender, RoutedEventArgs e)
