@@ -35,7 +35,7 @@ namespace MachineQA
         private void InitializeEnergyListbox()
         {
             EnergiesListbox.Items.Clear();
-            foreach (Energy e in Constants.entities.Energies.OrderBy(i=>i.Modality.Name).OrderBy(i=>i.value).ToList<Energy>())
+            foreach (Energy e in Constants.entities.Energies.OrderBy(i=>i.Modality.Name).ThenBy(i=>i.value).ToList<Energy>())
             {
                 StackPanel internalPanel = new StackPanel();
                 internalPanel.Orientation = Orientation.Horizontal;
@@ -65,15 +65,16 @@ namespace MachineQA
 
         /// <summary>
         /// Each modality is checked and saved on its own, so a failure adding one does not stop the
-        /// other. Errors are shown to the user and not rethrown.
+        /// other: a modality that fails to save is detached from the shared context, so no later
+        /// save sends it again. Errors are shown to the user and not rethrown.
         /// </summary>
         private void AddPhotonsAndElectronsIfNeeded()
         {
             if (Constants.entities.Modalities.Where(i => i.Name == "photons").Count() == 0)
             {
+                    Modality photons = new Modality();
                     try
                     {
-                        Modality photons = new Modality();
                         photons.Name = "photons";
                         Constants.entities.Modalities.AddObject(photons);
                         Constants.entities.SaveChanges();
@@ -81,14 +82,15 @@ namespace MachineQA
                     catch
                     (Exception exc)
                     {
+                       Constants.entities.Detach(photons);
                        MessageBox.Show("Problem while adding missing photon modality:\n" + exc.Message);
                     }
             }
             if (Constants.entities.Modalities.Where(i => i.Name == "electrons").Count() == 0)
             {
+                Modality electrons = new Modality();
                 try
                 {
-                    Modality electrons = new Modality();
                     electrons.Name = "electrons";
                     Constants.entities.Modalities.AddObject(electrons);
                     Constants.entities.SaveChanges();
@@ -96,6 +98,7 @@ namespace MachineQA
                 catch
                 (Exception exc)
                 {
+                    Constants.entities.Detach(electrons);
                     MessageBox.Show("Problem while adding missing electron modality:\n" + exc.Message);
                 }
             }
@@ -167,6 +170,8 @@ namespace MachineQA
             }
             catch (Exception exc)
             {
+                // Detached so that the next save doesn't send the failed energy again.
+                Constants.entities.Detach(newEnergy);
                 MessageBox.Show("There was a problem loading the new energy. Error: \n" + exc.Message);
             }
             // The list is rebuilt whether or not the save succeeded.
