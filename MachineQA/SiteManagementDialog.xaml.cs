@@ -31,21 +31,21 @@ namespace MachineQA
             // Uses its own context, separate from Constants.entities, so open view models do not
             // see these rows until they query again. The site's location is stored once and then
             // reused; it is saved together with the machine, so a failed save stores neither.
-            using (QADatabaseEntities temp = new QADatabaseEntities())
+            using (QADatabaseEntities entities = new QADatabaseEntities())
             {
-                Location loc = temp.Locations.FirstOrDefault(i => i.Name == "EVLELIO");
+                Location loc = entities.Locations.FirstOrDefault(i => i.Name == "EVLELIO");
                 if (loc == null)
                 {
                     loc = new Location();
                     loc.Name = "EVLELIO";
-                    temp.AddToLocations(loc);
+                    entities.AddToLocations(loc);
                 }
 
                 Machine mach = new Machine();
                 mach.Name = NewMachineNameBox.Text;
                 mach.Location = loc;
-                temp.AddToMachines(mach);
-                temp.SaveChanges();
+                entities.AddToMachines(mach);
+                entities.SaveChanges();
             }
         }
 

@@ -41,9 +41,9 @@ namespace MachineQA.Model
         /// </summary>
         public static Machine CreateMachine(string name, Location location, List<Energy> energies)
         {
-            EntityCollection<Energy> temp = new EntityCollection<Energy>();
-            energies.ForEach((i) => temp.Add(i));
-            return new Machine() { Name = name, Location = location, Energies = temp };
+            EntityCollection<Energy> energyCollection = new EntityCollection<Energy>();
+            energies.ForEach((i) => energyCollection.Add(i));
+            return new Machine() { Name = name, Location = location, Energies = energyCollection };
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace MachineQA.View
             TryEnableSaveButton();
         }
 
-        private void button1_Click(object sender, RoutedEventArgs e)
+        private void ShowButton_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show(((MachinesViewModel)DataContext).NewMachine.Name);
         }

@@ -40,8 +40,8 @@ namespace MachineQA.ViewModel
                  select new LocationViewModel(loc, _locationRepository))
                 .ToList();
 
-            foreach (LocationViewModel sessionVm in all)
-                sessionVm.PropertyChanged += this.OnLocationViewModelPropertyChanged;
+            foreach (LocationViewModel locationVm in all)
+                locationVm.PropertyChanged += this.OnLocationViewModelPropertyChanged;
 
             _allLocations = new ObservableCollection<LocationViewModel>(all);
             _allLocations.CollectionChanged += this.OnCollectionChanged;
@@ -96,8 +96,8 @@ namespace MachineQA.ViewModel
         }
         protected override void OnDispose()
         {
-            foreach (LocationViewModel sessionVm in this.AllLocations)
-                sessionVm.Dispose();
+            foreach (LocationViewModel locationVm in this.AllLocations)
+                locationVm.Dispose();
             this.AllLocations.Clear();
             this.AllLocations.CollectionChanged -= this.OnCollectionChanged;
 
@@ -107,12 +107,12 @@ namespace MachineQA.ViewModel
         void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (e.NewItems != null && e.NewItems.Count != 0)
-                foreach (LocationViewModel sessionVm in e.NewItems)
-                    sessionVm.PropertyChanged += this.OnLocationViewModelPropertyChanged;
+                foreach (LocationViewModel locationVm in e.NewItems)
+                    locationVm.PropertyChanged += this.OnLocationViewModelPropertyChanged;
 
             if (e.OldItems != null && e.OldItems.Count != 0)
-                foreach (LocationViewModel sessionVm in e.OldItems)
-                    sessionVm.PropertyChanged -= this.OnLocationViewModelPropertyChanged;
+                foreach (LocationViewModel locationVm in e.OldItems)
+                    locationVm.PropertyChanged -= this.OnLocationViewModelPropertyChanged;
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace MachineQA.ViewModel
             {
                 this.OnPropertyChanged(Properties.Resources.IsSelectedPropertyName);
                 _selectedLocation =
-                    (from sessionVm in _allLocations where sessionVm.IsSelected == true select sessionVm).FirstOrDefault();
+                    (from locationVm in _allLocations where locationVm.IsSelected == true select locationVm).FirstOrDefault();
             }
         }
 

@@ -51,13 +51,13 @@ namespace MachineQA.ViewModel
         /// </summary>
         void CreateAllMachines()
         {
-            List<MachineViewModel> temp = (from mach in _machineRepository.GetMachines()
-                                           select new MachineViewModel(mach, _machineRepository)).ToList<MachineViewModel>();
+            List<MachineViewModel> all = (from mach in _machineRepository.GetMachines()
+                                          select new MachineViewModel(mach, _machineRepository)).ToList();
 
             
-            foreach (MachineViewModel i in temp) i.PropertyChanged += this.OnMachineViewModelPropertyChanged;
+            foreach (MachineViewModel i in all) i.PropertyChanged += this.OnMachineViewModelPropertyChanged;
 
-            _allMachines = new ObservableCollection<MachineViewModel>(temp);
+            _allMachines = new ObservableCollection<MachineViewModel>(all);
             // From here on, items added to or removed from the collection gain or lose the
             // selection hook through OnCollectionChanged.
             _allMachines.CollectionChanged += this.OnCollectionChanged;
@@ -65,17 +65,15 @@ namespace MachineQA.ViewModel
 
         void CreateAllAvailableLocations()
         {
-            List<LocationViewModel> temp;
             // Constants.entities is passed by ref, so the repository shares the same context as
             // the rest of the application.
-            LocationRepository tempRepo = new LocationRepository(ref Constants.entities);
+            LocationRepository locationRepository = new LocationRepository(ref Constants.entities);
 
-            temp = (from loc in tempRepo.GetLocations()
-                    select new LocationViewModel(loc, tempRepo)).ToList<LocationViewModel>();
+            List<LocationViewModel> all = (from loc in locationRepository.GetLocations()
+                                           select new LocationViewModel(loc, locationRepository)).ToList();
                        
 
-            _availableLocations = new ObservableCollection<LocationViewModel>(temp);
-            return;
+            _availableLocations = new ObservableCollection<LocationViewModel>(all);
         }
         #endregion // Constructor
         #region Properties
@@ -88,9 +86,9 @@ namespace MachineQA.ViewModel
                 // field was set to null; wrappers made here get no PropertyChanged hook.
                 if (_allMachines == null)
                 {
-                    List<MachineViewModel> temp = (from mach in _machineRepository.GetMachines()
-                                                   select new MachineViewModel(mach, _machineRepository)).ToList<MachineViewModel>();
-                    _allMachines = new ObservableCollection<MachineViewModel>(temp);
+                    List<MachineViewModel> all = (from mach in _machineRepository.GetMachines()
+                                                  select new MachineViewModel(mach, _machineRepository)).ToList();
+                    _allMachines = new ObservableCollection<MachineViewModel>(all);
                 }
                 return _allMachines;
             }
@@ -106,9 +104,9 @@ namespace MachineQA.ViewModel
             {
                 // Every read queries the context again and builds a new collection of new
                 // wrappers, replacing the one made in the constructor.
-                List<LocationViewModel> temp = (from loc in Constants.entities.Locations.ToList()
-                                                select new LocationViewModel(loc, new LocationRepository(ref Constants.entities))).ToList<LocationViewModel>();
-                _availableLocations = new ObservableCollection<LocationViewModel>(temp);
+                List<LocationViewModel> all = (from loc in Constants.entities.Locations.ToList()
+                                               select new LocationViewModel(loc, new LocationRepository(ref Constants.entities))).ToList();
+                _availableLocations = new ObservableCollection<LocationViewModel>(all);
                 return _availableLocations;
             }
             private set
