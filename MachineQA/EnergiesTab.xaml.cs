@@ -35,7 +35,7 @@ namespace MachineQA
         private void InitializeEnergyListbox()
         {
             EnergiesListbox.Items.Clear();
-            foreach (Energy e in Constants.entities.Energies.OrderBy(i=>i.Modality.Name).ThenBy(i=>i.value).ToList<Energy>())
+            foreach (Energy e in Constants.entities.Energies.OrderBy(i=>i.Modality.Name).ThenBy(i=>i.value).ToList())
             {
                 StackPanel internalPanel = new StackPanel();
                 internalPanel.Orientation = Orientation.Horizontal;
@@ -119,7 +119,7 @@ namespace MachineQA
                 // Save is enabled only when the text parses, a modality is chosen, and no energy
                 // with the same value and modality is stored. For example, with 6 photons stored,
                 // 6 electrons can still be saved.
-                EnergySaveButton.IsEnabled = (NewEnergyNameBox.Text != String.Empty) && ((String)this.ModalityComboBox.SelectedItem != null) && Constants.entities.Energies.Where(i => i.value == enteredValue && i.Modality.Name == ((String)ModalityComboBox.SelectedValue)).Count() == 0;
+                EnergySaveButton.IsEnabled = (NewEnergyNameBox.Text != String.Empty) && (this.ModalityComboBox.SelectedItem != null) && Constants.entities.Energies.Where(i => i.value == enteredValue && i.Modality.Name == ((String)ModalityComboBox.SelectedValue)).Count() == 0;
             }
             else
             {
@@ -159,7 +159,7 @@ namespace MachineQA
         private void EnergySaveButton_Click(object sender, RoutedEventArgs e)
         {
             // Save is only enabled after the same text parsed and a modality was chosen.
-            Energy newEnergy = new Energy(){value = Double.Parse(NewEnergyNameBox.Text), Modality = Constants.entities.Modalities.Where(i=>i.Name==((String)ModalityComboBox.SelectedValue)).First<Modality>()};
+            Energy newEnergy = new Energy(){value = Double.Parse(NewEnergyNameBox.Text), Modality = Constants.entities.Modalities.Where(i=>i.Name==((String)ModalityComboBox.SelectedValue)).First()};
             Constants.entities.Energies.AddObject(newEnergy);
             try
             {

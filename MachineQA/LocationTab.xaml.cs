@@ -34,7 +34,7 @@ namespace MachineQA
         /// </summary>
         private void TryEnableSave()
         {
-            LocationSaveButton.IsEnabled = !Constants.entities.Locations.Select(i => i.Name).Contains(NewLocationNameBox.Text); ;
+            LocationSaveButton.IsEnabled = !Constants.entities.Locations.Select(i => i.Name).Contains(NewLocationNameBox.Text);
         }
 
         private void LocationSaveButton_Click(object sender, RoutedEventArgs e)

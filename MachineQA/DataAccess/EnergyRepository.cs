@@ -19,7 +19,7 @@ namespace MachineQA.DataAccess
 
         public EnergyRepository(ref QADatabaseEntities entityModel)
         {
-            _energies = new List<Energy>(entityModel.Energies.ToList<Energy>());
+            _energies = entityModel.Energies.ToList();
             _entities = entityModel;
         }
         #endregion

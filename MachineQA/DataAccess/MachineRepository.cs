@@ -67,17 +67,17 @@ namespace MachineQA.DataAccess
         {
             if (!_machines.Contains(machine))
             {
-                throw new ArgumentException((string)Resources.AddingEnergyToNonExistentMachineArgumentException);
+                throw new ArgumentException(Resources.AddingEnergyToNonExistentMachineArgumentException);
             }
             // The energy must already be in the database; this call never creates one.
             if (!_entities.Energies.AsEnumerable().Contains(energy))
             {
-                throw new ArgumentException((string)Resources.AddingNonExistentEnergyArgumentException);
+                throw new ArgumentException(Resources.AddingNonExistentEnergyArgumentException);
             }
             // Adding an energy the machine already has does nothing and raises no event.
             if (!(_machines.Find(i => (i == machine)).Energies.Contains(energy)))
             {
-                _machines.First<Machine>(i => (i == machine)).Energies.Add(energy);
+                _machines.First(i => (i == machine)).Energies.Add(energy);
                 _entities.SaveChanges();
 
                 // The event carries the added energy in the first list and an empty second list;

@@ -36,7 +36,7 @@ namespace MachineQA.View
             // that name at that location. The query runs against the shared context on every
             // keystroke.
             MachineSaveButton.IsEnabled = NewMachineNameBox.Text != string.Empty && LocationCombobox.SelectedItem != null && 
-                                    (Constants.entities.Machines.Where(i => i.Name == NewMachineNameBox.Text && i.Location.Name == (string)((LocationViewModel)this.LocationCombobox.SelectedValue).Name)).Count() == 0;
+                                    (Constants.entities.Machines.Where(i => i.Name == NewMachineNameBox.Text && i.Location.Name == ((LocationViewModel)this.LocationCombobox.SelectedValue).Name)).Count() == 0;
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace MachineQA.ViewModel
         #region IDataErrorInfo
         public string Error
         {
-            get { return ((IDataErrorInfo)_location).Error; }
+            get { return _location.Error; }
         }
 
         /// <summary>

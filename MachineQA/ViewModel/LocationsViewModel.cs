@@ -56,7 +56,7 @@ namespace MachineQA.ViewModel
                 if (_allLocations == null)
                 {
                     List<LocationViewModel> all =
-                        (from loc in Constants.entities.Locations.ToList<Location>()
+                        (from loc in Constants.entities.Locations.ToList()
                          select new LocationViewModel(loc, _locationRepository))
                         .ToList();
                     _allLocations = new ObservableCollection<LocationViewModel>(all);

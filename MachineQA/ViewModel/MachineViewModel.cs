@@ -141,7 +141,7 @@ namespace MachineQA.ViewModel
         #region IDataErrorInfo
         public string Error
         {
-            get { return ((IDataErrorInfo)_machine).Error; }
+            get { return _machine.Error; }
         }
 
         /// <summary>

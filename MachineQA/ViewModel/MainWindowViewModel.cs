@@ -7,7 +7,6 @@ using System.Windows.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using MachineQA.Model;
 using MachineQA.DataAccess;
 
 
@@ -30,10 +29,9 @@ namespace MachineQA.ViewModel
 
             // All three repositories share the single context held in Constants.entities, so a
             // SaveChanges from any one of them also saves pending changes made through the others.
-            QADatabaseEntities entities = Constants.entities;
-            _machineRepository = new MachineRepository(ref entities);
-            _locationRepository = new LocationRepository(ref entities);
-            _energyRepository = new EnergyRepository(ref entities);
+            _machineRepository = new MachineRepository(ref Constants.entities);
+            _locationRepository = new LocationRepository(ref Constants.entities);
+            _energyRepository = new EnergyRepository(ref Constants.entities);
 
         }
 
